@@ -206,21 +206,21 @@ namespace Android.Runtime {
 		/// <summary>Returns a local reference.</summary>
 		public static IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms)
 		{
-			IntPtr e = Env;
-			IntPtr r;
-			fixed (JValue* args = parms)
-				r = ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, JValue*, IntPtr>) Fn (e, 36)) (e, jobject, jmethod, args);
-			Check (e);
-			return r;
+			return CallObjectMethod (36, jobject, jmethod, parms);
 		}
 
 		/// <summary>Returns a local reference.</summary>
 		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue[] parms)
 		{
+			return CallObjectMethod (116, jclass, jmethod, parms);
+		}
+
+		static IntPtr CallObjectMethod (int index, IntPtr target, IntPtr jmethod, JValue[] parms)
+		{
 			IntPtr e = Env;
 			IntPtr r;
 			fixed (JValue* args = parms)
-				r = ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, JValue*, IntPtr>) Fn (e, 116)) (e, jclass, jmethod, args);
+				r = ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, JValue*, IntPtr>) Fn (e, index)) (e, target, jmethod, args);
 			Check (e);
 			return r;
 		}
