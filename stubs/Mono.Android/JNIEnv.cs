@@ -100,11 +100,7 @@ namespace Android.Runtime {
 		/// <summary>Returns a global reference.</summary>
 		public static IntPtr FindClass (string classname)
 		{
-			IntPtr e = Env;
-			IntPtr name = Marshal.StringToCoTaskMemUTF8 (classname);
-			IntPtr local = ((delegate* unmanaged<IntPtr, IntPtr, IntPtr>) Fn (e, 6)) (e, name);
-			Marshal.FreeCoTaskMem (name);
-			Check (e);
+			IntPtr local = CallWithText (6, classname);
 			IntPtr global = NewGlobalRef (local);
 			DeleteLocalRef (local);
 			return global;
@@ -264,9 +260,10 @@ namespace Android.Runtime {
 		/// <summary>An app's own subclass gets an object of the nearest Java class that its type or a base type registers.</summary>
 		public static IntPtr StartCreateInstance (Type type, string signature)
 		{
-			while (type.GetCustomAttribute<RegisterAttribute> (false) == null)
+			RegisterAttribute register;
+			while ((register = type.GetCustomAttribute<RegisterAttribute> (false)) == null)
 				type = type.BaseType;
-			return StartCreateInstance (type.GetCustomAttribute<RegisterAttribute> (false).Name, signature);
+			return StartCreateInstance (register.Name, signature);
 		}
 
 		public static void FinishCreateInstance (IntPtr instance, string signature)
@@ -286,12 +283,18 @@ namespace Android.Runtime {
 		/// <summary>Returns a local reference.</summary>
 		internal static IntPtr NewString (string value)
 		{
+			return CallWithText (167, value);
+		}
+
+		/// <summary>FindClass or NewStringUTF: a function of the table that takes one UTF-8 string and returns a local reference.</summary>
+		static IntPtr CallWithText (int index, string text)
+		{
 			IntPtr e = Env;
-			IntPtr chars = Marshal.StringToCoTaskMemUTF8 (value);
-			IntPtr s = ((delegate* unmanaged<IntPtr, IntPtr, IntPtr>) Fn (e, 167)) (e, chars);
+			IntPtr chars = Marshal.StringToCoTaskMemUTF8 (text);
+			IntPtr r = ((delegate* unmanaged<IntPtr, IntPtr, IntPtr>) Fn (e, index)) (e, chars);
 			Marshal.FreeCoTaskMem (chars);
 			Check (e);
-			return s;
+			return r;
 		}
 
 		/// <summary>The string's text; the local reference is deleted.</summary>

@@ -147,14 +147,14 @@ namespace Java.Lang {
 				for (int i = 2; i < values.Length; i++) {
 					IntPtr arg = JNIEnv.GetObjectArrayElement (args, i - 2);
 					Type wanted = parameters [i].ParameterType;
-					if (wanted == typeof (IntPtr))
+					if (wanted == typeof (IntPtr)) {
 						values [i] = arg;
-					else if (wanted == typeof (bool))
-						values [i] = JNIEnv.CallBooleanMethod (arg, id_booleanValue);
-					else
-						values [i] = Convert.ChangeType (JNIEnv.CallDoubleMethod (arg, id_doubleValue), wanted);
-					if (wanted != typeof (IntPtr))
-						JNIEnv.DeleteLocalRef (arg);
+						continue;
+					}
+					values [i] = wanted == typeof (bool)
+						? JNIEnv.CallBooleanMethod (arg, id_booleanValue)
+						: Convert.ChangeType (JNIEnv.CallDoubleMethod (arg, id_doubleValue), wanted);
+					JNIEnv.DeleteLocalRef (arg);
 				}
 				object result = handler.DynamicInvoke (values);
 				if (result is bool b)
