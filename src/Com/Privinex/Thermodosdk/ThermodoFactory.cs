@@ -60,11 +60,11 @@ namespace Com.Privinex.Thermodosdk
 			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
 		}
 
+		static IntPtr id_getMockThermodoInstance_Landroid_content_Context_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='com.privinex.thermodosdk']/class[@name='ThermodoFactory']/method[@name='getMockThermodoInstance' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
 		/// <summary>
 		/// Returns a simulated sensor. The result is bound the same way as GetThermodoInstance.
 		/// </summary>
-		static IntPtr id_getMockThermodoInstance_Landroid_content_Context_;
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.privinex.thermodosdk']/class[@name='ThermodoFactory']/method[@name='getMockThermodoInstance' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
 		[Register ("getMockThermodoInstance", "(Landroid/content/Context;)Lcom/privinex/thermodosdk/Thermodo;", "")]
 		public static global::Com.Privinex.Thermodosdk.IThermodo GetMockThermodoInstance (global::Android.Content.Context p0)
 		{
