@@ -72,8 +72,7 @@ namespace Com.Privinex.Thermodosdk
 				id_getMockThermodoInstance_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "getMockThermodoInstance", "(Landroid/content/Context;)Lcom/privinex/thermodosdk/Thermodo;");
 			// The context is passed as its JNI handle. The returned wrapper takes ownership of the
 			// local reference Java hands back.
-			global::Com.Privinex.Thermodosdk.IThermodo __ret = global::Java.Lang.Object.GetObject<global::Com.Privinex.Thermodosdk.IThermodo>(JNIEnv.CallStaticObjectMethod  (class_ref, id_getMockThermodoInstance_Landroid_content_Context_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
-			return __ret;
+			return global::Java.Lang.Object.GetObject<global::Com.Privinex.Thermodosdk.IThermodo>(JNIEnv.CallStaticObjectMethod  (class_ref, id_getMockThermodoInstance_Landroid_content_Context_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 		}
 
 		static IntPtr id_getThermodoInstance_Landroid_content_Context_;
@@ -83,8 +82,7 @@ namespace Com.Privinex.Thermodosdk
 		{
 			if (id_getThermodoInstance_Landroid_content_Context_ == IntPtr.Zero)
 				id_getThermodoInstance_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "getThermodoInstance", "(Landroid/content/Context;)Lcom/privinex/thermodosdk/Thermodo;");
-			global::Com.Privinex.Thermodosdk.IThermodo __ret = global::Java.Lang.Object.GetObject<global::Com.Privinex.Thermodosdk.IThermodo>(JNIEnv.CallStaticObjectMethod  (class_ref, id_getThermodoInstance_Landroid_content_Context_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
-			return __ret;
+			return global::Java.Lang.Object.GetObject<global::Com.Privinex.Thermodosdk.IThermodo>(JNIEnv.CallStaticObjectMethod  (class_ref, id_getThermodoInstance_Landroid_content_Context_, new JValue (p0)), JniHandleOwnership.TransferLocalRef);
 		}
 
 	}
